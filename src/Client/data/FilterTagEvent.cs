@@ -38,7 +38,7 @@ namespace Joy.TagDefinition.Client.data
                 if (this.EventId != null)
                 {
                     cmp = ((ushort)this.EventId).CompareTo(te.Value.EventId);
-                    if (CompareTo(cmp) == false)
+                    if (base.CompareTo(cmp) == false)
                     {
                         return Equal;
                     }
@@ -48,7 +48,7 @@ namespace Joy.TagDefinition.Client.data
                 {
                     cmp = ((bool)this.EventAlarmStatus).CompareTo(te.Value.EventAlarmStatus);
 
-                    if (CompareTo(cmp) == false)
+                    if (base.CompareTo(cmp) == false)
                     {
                         return Equal;
                     }
@@ -59,7 +59,7 @@ namespace Joy.TagDefinition.Client.data
                 if (this.Severity != null)
                 {
                     cmp = ((byte)this.Severity).CompareTo(te.Value.Severity);
-                    CompareTo(cmp);
+                    base.CompareTo(cmp);
                     return Equal;
                 }
 

@@ -326,8 +326,9 @@ namespace Joy.TagDefinition.Client.data
         private Boolean _IsLogFileValid;
 
         /// <summary>
-        /// IsLogFileValid has no setter, so validity is fixed at construction: false from this
-        /// constructor, the given flag from the other.
+        /// IsLogFileValid has only a private setter, so callers cannot change validity after
+        /// construction: false from this constructor, the given flag from the other. A received
+        /// copy carries the sender's flag.
         /// </summary>
         public LogFileDetails()
         {
@@ -364,6 +365,7 @@ namespace Joy.TagDefinition.Client.data
         public Boolean IsLogFileValid
         {
             get { return _IsLogFileValid; }
+            private set { _IsLogFileValid = value; }
         }
 
     }

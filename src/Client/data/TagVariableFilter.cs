@@ -82,7 +82,8 @@ namespace Joy.TagDefinition.Client.data
             }
             else
             {
-                // With OR, a match sets Equal true. This branch never asks the caller to continue.
+                // With OR, a match sets Equal true and ends evaluation. A miss asks the caller to
+                // continue while nothing has matched yet.
                 if (filterCondition == true)
                 {
                     Equal = true;
@@ -90,6 +91,7 @@ namespace Joy.TagDefinition.Client.data
                 }
                 else
                 {
+                    continueCompare = true;
                     if (Equal == true)
                     {
                         continueCompare = false;
