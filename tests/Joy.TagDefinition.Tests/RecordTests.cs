@@ -26,6 +26,8 @@ namespace Joy.TagDefinition.Tests
                 LogDataLastEntry = new DateTime(2026, 12, 12, 0, 0, 0, DateTimeKind.Utc),
                 Status = MachineStatus.Out_of_range
             });
+            var undated = Wire.RoundTrip(new Machine { LastOnline = null, LogDataFirstEntry = null, LogDataLastEntry = null });
+            Assert.Equal(DateTime.MinValue, undated.LastOnline);
             AssertTravels(new MachineConfig
             {
                 id = Guid.NewGuid(),

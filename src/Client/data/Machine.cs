@@ -46,25 +46,26 @@ namespace Joy.TagDefinition.Client.data
             set { _Model = value; }
         }
         /// <summary>
-        /// The getters never return null. A date that was never set reads as DateTime.MinValue.
+        /// The getters never return null. A date that was never set, or was set to null, reads as
+        /// DateTime.MinValue.
         /// </summary>
         [DataMember] 
         public DateTime? LastOnline
         {
             get { return _LastOnline; }
-            set { _LastOnline = (DateTime)value; }
+            set { _LastOnline = value ?? DateTime.MinValue; }
         }
         [DataMember] 
         public DateTime? LogDataFirstEntry
         {
             get { return _LogDataFirstEntry; }
-            set { _LogDataFirstEntry = (DateTime)value; }
+            set { _LogDataFirstEntry = value ?? DateTime.MinValue; }
         }
         [DataMember] 
         public DateTime? LogDataLastEntry
         {
             get { return _LogDataLastEntry; }
-            set { _LogDataLastEntry = (DateTime)value; }
+            set { _LogDataLastEntry = value ?? DateTime.MinValue; }
         }
         
         [DataMember] 
