@@ -414,7 +414,7 @@ namespace Joy.TagDefinition
 		public TagParamTime()
 		{
 			TagType = Joy.TagDefinition.Client.data.ETagType.PARAM_TIME;
-			Value = new TimeSpan(0, 0, 0, 0, 0);
+			Value = TimeSpan.Zero;
 		}
 	}
 	[DataContract]
