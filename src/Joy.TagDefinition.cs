@@ -524,8 +524,8 @@ namespace Joy.TagDefinition
 		public override string ToString()
 		{
 			// Value starts null in this class, so calling this before a value is set throws
-			// NullReferenceException. Trim drops leading and trailing white space, e.g. "  Pump A
-			// " gives "Pump A".
+			// NullReferenceException. Trim drops leading and trailing white space, e.g.
+			// "  Pump A " gives "Pump A".
 			return this.Value.Trim();
 		}
 	}
